@@ -1,0 +1,98 @@
+public sealed class SevenParameterTransform : Projection {
+    // --- Static helpers ---
+
+    private static readonly SevenParameterTransform _forward = new SevenParameterTransform(
+        DatumFactory.ajw().bqj()[0], be.wg(), new ib(be.wg(), DatumFactory.ajw().bqj()[0].brl()));
+
+    private static readonly SevenParameterTransform _inverseInstance = new SevenParameterTransform(
+        DatumFactory.ajw().bqj()[1], be.wg(), new ib(be.wg(), DatumFactory.ajw().bqj()[1].brl()));
+
+    /// <summary>
+    /// Built with no source or target system, from the third datum entry.
+    /// </summary>
+    private static readonly SevenParameterTransform _identity = new SevenParameterTransform(DatumFactory.ajw().bqj()[2]);
+
+    // --- Fields ---
+
+    private readonly double[] _parameters; // size 7
+
+    private Projection _inverse;
+
+    public SevenParameterTransform(gt datum) : this(datum, null, null) {
+    }
+
+    public SevenParameterTransform(gt datum, jb source, hz target) : base(source, target) {
+        _parameters = new double[7];
+        // Scale arrives in parts per million, so 2.5 ppm becomes 2.5e-6 and later gives a factor
+        // of 1.0000025.
+        _parameters[0] = datum.ayx() * 1e-06;        // s  -> scale (ppm to ratio)
+        _parameters[1] = datum.brg();                 // ex
+        _parameters[2] = datum.brm();                 // ey
+        _parameters[3] = datum.bro();                 // ez
+        _parameters[4] = datum.ayu() * MathConstants.th().rn();  // gx
+        _parameters[5] = datum.ayv() * MathConstants.th().rn();  // gy
+        _parameters[6] = datum.ayw() * MathConstants.th().rn();  // gz
+    }
+
+    public static SevenParameterTransform GetIdentity() {
+        return _identity;
+    }
+
+    public static SevenParameterTransform GetForward() {
+        return _forward;
+    }
+
+    public static SevenParameterTransform GetInverse() {
+        return _inverseInstance;
+    }
+
+    // --- Properties ---
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public override int InputDimension() {
+        return 3;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public override int OutputDimension() {
+        return 3;
+    }
+
+    // --- Methods ---
+
+    public override double[] Transform(double[] point) {
+        return ToGlobal(point);
+    }
+
+    public override IDerivative CreateInverse() {
+        if (_inverse == null) {
+            return new InverseWrapper(this);
+        }
+        return _inverse;
+    }
+
+    // --- Private ---
+
+    private double[] ToGlobal(double[] point) {
+        // Needs at least three elements and throws on shorter input; any further elements are
+        // dropped.
+        double x = point[0];
+        double y = point[1];
+        double z = point[2];
+
+        double fs = 1.0 + _parameters[0]; // 1+s
+
+        double[] result = new double[3];
+        // Rotates with the small-angle linearised matrix, then scales, then shifts. With zero
+        // rotations and zero scale, each axis only moves by its shift.
+        result[0] = (x + _parameters[6] * y - _parameters[5] * z) * fs + _parameters[1];
+        result[1] = (-(_parameters[6] * x) + y + _parameters[4] * z) * fs + _parameters[2];
+        result[2] = (_parameters[5] * x - _parameters[4] * y + z) * fs + _parameters[3];
+        return result;
+    }
+
+    private sealed class InverseWrapper : Projection.ProjectionDerivative {
+        public InverseWrapper(SevenParameterTransform outer) : base(outer) {
+        }
+    }
+}
