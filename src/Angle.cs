@@ -152,7 +152,7 @@ public struct Angle : IEquatable<Angle>
 	{
 		// Example: 12.5125 gives whole degrees 12 and whole minutes 30, then (0.5125 * 60 - 30) *
 		// 60 = 45 seconds.
-		return Math.Abs(((Degrees() - WholeDegrees()) * 60 - WholeMinutes()) * 60);
+		return Math.Abs((Minutes() - WholeMinutes()) * 60);
 	}
 	#endregion
 	#region Static Methods

@@ -27,32 +27,32 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
         // last argument, so the name alone does not identify an axis here.
         IList<AxisInfo> alternateAxes = new List<AxisInfo>
         {
-            new Axis(StringTable.GetString(-797817707), AxisFactory.aik(), StringTable.GetString(-797817760)),
-            new Axis(StringTable.GetString(-797817747), AxisFactory.aik(), StringTable.GetString(-797817760)),
-            new Axis(StringTable.GetString(-797817707), AxisFactory.aii(), null),
-            new Axis(StringTable.GetString(-797817736), AxisFactory.aik(), StringTable.GetString(-797817760))
+            new Axis(StringTable.GetString(-797817707), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797817760)),
+            new Axis(StringTable.GetString(-797817747), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797817760)),
+            new Axis(StringTable.GetString(-797817707), AxisFactory.GetVerticalOrientation(), null),
+            new Axis(StringTable.GetString(-797817736), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797817760))
         };
         IList<AxisInfo> secondaryAxes = new List<AxisInfo>
         {
-            new Axis(StringTable.GetString(-797817896), AxisFactory.aik(), StringTable.GetString(-797817786))
+            new Axis(StringTable.GetString(-797817896), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797817786))
         };
         IList<AxisInfo> defaultAxes = new List<AxisInfo>
         {
-            new Axis(StringTable.GetString(-797817773), AxisFactory.aik(), StringTable.GetString(-797817762))
+            new Axis(StringTable.GetString(-797817773), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797817762))
         };
         IList<AxisInfo> tertiaryAxes = new List<AxisInfo>
         {
-            new Axis(StringTable.GetString(-797817813), AxisFactory.ail(), null)
+            new Axis(StringTable.GetString(-797817813), AxisFactory.GetLinearOrientation(), null)
         };
 
-        // Only this instance uses axl() for its coordinate system; the other three use axm().
-        s_default = new GeographicCoordinateSystem2(DatumFactory.ajw(), CoordinateSystemFactory.axl(),
+        // Only this instance uses axl() for its coordinate system; the other three use GetInstance().
+        s_default = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.axl(),
                                                     new ItemList(ResourceStrings.GetLocalizedText06()), ResourceStrings.GetLocalizedText77(),
                                                     defaultAxes[0], new List<string>(), defaultAxes, null);
 
         // The aliases reuse the string ids of the axis names, and this is the only instance given
         // remarks.
-        s_alternate = new GeographicCoordinateSystem2(DatumFactory.ajy(), CoordinateSystemFactory.axm(),
+        s_alternate = new GeographicCoordinateSystem2(DatumFactory.GetPrimaryDatum(), AngularUnitSystem.GetInstance(),
                                                       new ItemList(ResourceStrings.GetLocalizedText05()), ResourceStrings.GetLocalizedText77(),
                                                       alternateAxes[0],
                                                       new List<string>
@@ -63,11 +63,11 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
                                                       },
                                                       alternateAxes, ResourceStrings.GetLocalizedText08());
 
-        s_secondary = new GeographicCoordinateSystem2(DatumFactory.ajz(), CoordinateSystemFactory.axm(),
+        s_secondary = new GeographicCoordinateSystem2(DatumFactory.ajz(), AngularUnitSystem.GetInstance(),
                                                       new ItemList(StringTable.GetString(-797817802)), StringTable.GetString(-797817854),
                                                       secondaryAxes[0], new List<string>(), secondaryAxes, null);
 
-        s_tertiary = new GeographicCoordinateSystem2(DatumFactory.ajx(), CoordinateSystemFactory.axm(),
+        s_tertiary = new GeographicCoordinateSystem2(DatumFactory.GetSecondaryDatum(), AngularUnitSystem.GetInstance(),
                                                      new ItemList(ResourceStrings.GetLocalizedText07()), ResourceStrings.GetLocalizedText77(),
                                                      tertiaryAxes[0], new List<string>(), tertiaryAxes, null);
     }
@@ -110,7 +110,7 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
     /// <summary>
     /// Constructor allows setting the defining datum and coordinate system for this instance.
     /// </summary>
-    public GeographicCoordinateSystem2(DatumBase datum, CoordinateSystemBase2 coordinateSystem)
+    public GeographicCoordinateSystem2(DatumBase datum, CoordinateSystemBase coordinateSystem)
         : base(datum, coordinateSystem)
     { }
 
@@ -119,7 +119,7 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
     /// name, primary axis, aliases, axes and remarks for this coordinate system instance.
     /// </summary>
     public GeographicCoordinateSystem2(
-        DatumBase datum, CoordinateSystemBase2 coordinateSystem, AuthorityBase authority,
+        DatumBase datum, CoordinateSystemBase coordinateSystem, AuthorityBase authority,
         string name, AxisInfo primaryAxis, IList<string> aliases, IList<AxisInfo> axes, string remarks)
         : base(datum, coordinateSystem, authority, name, primaryAxis, aliases, axes, remarks)
     { }
@@ -137,15 +137,15 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
         // 80 is only a starting capacity; the builder grows if the text is longer.
         StringBuilder sb=new StringBuilder(80);
         var hd = DefiningDatum as DatumFactory;
-        var hcs = CoordinateSystem as CoordinateSystemFactory;
-        // DefiningDatum must be a DatumFactory and CoordinateSystem a CoordinateSystemFactory,
+        var hcs = CoordinateSystem as AngularUnitSystem;
+        // DefiningDatum must be a DatumFactory and CoordinateSystem an AngularUnitSystem,
         // since the 'as' casts give null otherwise and the calls throw. The unit of axis 0 stands
         // for the whole system.
-        sb.AppendFormat(StringTable.GetString(-797816841), Name.bjh(), DefiningDatum.ToWellKnownText(), hd.aka().ToWellKnownText(), hcs.GetAxis(0).Unit.ToWellKnownText());
+        sb.AppendFormat(StringTable.GetString(-797816841), Name.GetValue(), DefiningDatum.ToWellKnownText(), hd.GetPrimeMeridian().ToWellKnownText(), hcs.GetAxis(0).Unit.ToWellKnownText());
         // Name must be a GeographicName or the cast throws; the authority clause is written only
-        // when axq() returns a value.
-        if (((GeographicName)Name).axq() != null && ((GeographicName)Name).axq() != null)
-            sb.AppendFormat(StringTable.GetString(-797817979), ((GeographicName)Name).axq().agt(), ((GeographicName)Name).axq());
+        // when GetCode() returns a value.
+        if (((GeographicName)Name).GetCode() != null && ((GeographicName)Name).GetCode() != null)
+            sb.AppendFormat(StringTable.GetString(-797817979), ((GeographicName)Name).GetCode().ToAuthorityName(), ((GeographicName)Name).GetCode());
         // The closing text always comes last, after the optional authority clause.
         sb.Append(ResourceStrings.GetLocalizedText80());
         return sb.ToString();

@@ -55,8 +55,8 @@ public sealed class NamedItem : IEquatable<NamedItem>, INamedValue
 		// The arithmetic is unchecked by default, so overflow wraps instead of throwing. m_Name
 		// must not be null or GetHashCode throws.
 		int hash = 23; // suitable nonzero constant
-		hash = (hash << 5) * 37 + m_Name.GetHashCode(); // multiply by suitable prime to increase dispersion
-		hash = (hash << 5) * 37 + m_Reference.GetHashCode(); // the same
+		hash = (hash << 5) * 37 + StringComparer.OrdinalIgnoreCase.GetHashCode(m_Name); // multiply by suitable prime to increase dispersion
+		hash = (hash << 5) * 37 + m_Reference.agt().GetHashCode(); // the same
 		return hash;
 	}
 
