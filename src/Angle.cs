@@ -307,9 +307,10 @@ public struct Angle : IEquatable<Angle>
 	/// </summary>
 	public Angle Normalize()
 	{
-		// The loop is needed because % keeps the sign of the dividend (-90 % 360 is -90). Example:
-		// -450 becomes -90, then 270; 720 becomes 0.
-		double value = m_angle;
+		// % first brings the value within one turn, and it keeps the sign of the dividend
+		// (-90 % 360 is -90), so the loop adds 360 at most once. Example: -450 becomes -90, then
+		// 270; 720 becomes 0.
+		double value = m_angle % 360.0;
 		while (value < 0.0)
 			value += 360.0;
 		return new Angle(value % 360.0);

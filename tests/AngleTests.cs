@@ -79,6 +79,7 @@ public class AngleTests
     {
         Assert.Equal(270.0, new Angle(-450).Normalize().Degrees());
         Assert.Equal(0.0, new Angle(720).Normalize().Degrees());
+        Assert.Equal(80.0, new Angle(-1e20).Normalize().Degrees());
     }
 
     [Fact]
