@@ -191,8 +191,8 @@ public struct Angle : IEquatable<Angle>
 	/// <param name="decimalAngle">Value to convert.</param>
 	public static Angle FromScaled(double decimalAngle)
 	{
-		// The factor is read on every call through MathConstants.td().rn().
-		return new Angle(decimalAngle / MathConstants.td().rn());
+		// The factor is the radians in one degree, read on every call.
+		return new Angle(decimalAngle / MathConstants.GetDegree().GetRadiansPerUnit());
 	}
 
 	/// <summary>

@@ -18,7 +18,7 @@ public abstract class AxisInfo
     /// </summary>
     public string ToAuthorityName()
     {
-        return orientation.agt();
+        return orientation.GetValue();
     }
 
     public override string ToString()
@@ -58,7 +58,7 @@ public sealed class AxisOrientation
     /// <summary>
     /// Returns the value of this orientation.
     /// </summary>
-    public string agt()
+    public string GetValue()
     {
         return value;
     }

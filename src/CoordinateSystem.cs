@@ -29,8 +29,8 @@ public abstract class CoordinateSystemBase
 /// </summary>
 public sealed class AngularUnitSystem : CoordinateSystemBase
 {
-    private static readonly CoordinateSystemAxis latitude = new CoordinateSystemAxis("Lat", "NORTH", MathConstants.td());
-    private static readonly CoordinateSystemAxis longitude = new CoordinateSystemAxis("Long", "EAST", MathConstants.td());
+    private static readonly CoordinateSystemAxis latitude = new CoordinateSystemAxis("Lat", "NORTH", MathConstants.GetDegree());
+    private static readonly CoordinateSystemAxis longitude = new CoordinateSystemAxis("Long", "EAST", MathConstants.GetDegree());
     private static readonly AngularUnitSystem latitudeFirst = new AngularUnitSystem(latitude, longitude);
     private static readonly AngularUnitSystem longitudeFirst = new AngularUnitSystem(longitude, latitude);
 
@@ -47,7 +47,7 @@ public sealed class AngularUnitSystem : CoordinateSystemBase
     /// <summary>
     /// Returns the system with longitude first.
     /// </summary>
-    public static AngularUnitSystem axl()
+    public static AngularUnitSystem GetLongitudeFirstInstance()
     {
         return longitudeFirst;
     }

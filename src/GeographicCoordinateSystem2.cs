@@ -45,8 +45,9 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
             new Axis(StringTable.GetString(-797817813), AxisFactory.GetLinearOrientation(), null)
         };
 
-        // Only this instance uses axl() for its coordinate system; the other three use GetInstance().
-        s_default = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.axl(),
+        // Only this instance uses GetLongitudeFirstInstance() for its coordinate system; the other
+        // three use GetInstance().
+        s_default = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.GetLongitudeFirstInstance(),
                                                     new ItemList(ResourceStrings.GetLocalizedText06()), ResourceStrings.GetLocalizedText77(),
                                                     defaultAxes[0], new List<string>(), defaultAxes, null);
 

@@ -16,5 +16,5 @@ public interface INamedValue
     /// <summary>
     /// Gets the name.
     /// </summary>
-    string ahc();
+    string GetName();
 }

@@ -11,7 +11,7 @@ public static class MathConstants
     /// <summary>
     /// Returns the degree.
     /// </summary>
-    public static AngularUnit td()
+    public static AngularUnit GetDegree()
     {
         return degree;
     }
@@ -19,7 +19,7 @@ public static class MathConstants
     /// <summary>
     /// Returns the arc-second.
     /// </summary>
-    public static AngularUnit th()
+    public static AngularUnit GetArcSecond()
     {
         return arcSecond;
     }
@@ -42,7 +42,7 @@ public sealed class AngularUnit
     /// <summary>
     /// Returns the radians in one unit.
     /// </summary>
-    public double rn()
+    public double GetRadiansPerUnit()
     {
         return radiansPerUnit;
     }

@@ -20,7 +20,7 @@ public sealed class NamedItem : IEquatable<NamedItem>, INamedValue
 	/// <summary>
 	/// Gets the name of this item.
 	/// </summary>
-    string INamedValue.ahc()
+    string INamedValue.GetName()
     {
 		return m_Name;
 	}
@@ -56,7 +56,7 @@ public sealed class NamedItem : IEquatable<NamedItem>, INamedValue
 		// must not be null or GetHashCode throws.
 		int hash = 23; // suitable nonzero constant
 		hash = (hash << 5) * 37 + StringComparer.OrdinalIgnoreCase.GetHashCode(m_Name); // multiply by suitable prime to increase dispersion
-		hash = (hash << 5) * 37 + m_Reference.agt().GetHashCode(); // the same
+		hash = (hash << 5) * 37 + m_Reference.GetValue().GetHashCode(); // the same
 		return hash;
 	}
 
@@ -86,9 +86,9 @@ public sealed class NamedItem : IEquatable<NamedItem>, INamedValue
 		if (!String.Equals(m_Name, other.m_Name, StringComparison.OrdinalIgnoreCase))
 			return false;
 
-		// Orientations are compared by their agt() values, not as AxisOrientation objects, so two
+		// Orientations are compared by their values, not as AxisOrientation objects, so two
 		// distinct instances with the same value match.
-		if (!m_Reference.agt().Equals(other.m_Reference.agt()))
+		if (!m_Reference.GetValue().Equals(other.m_Reference.GetValue()))
 			return false;
 
 		return true; // everything is equal
@@ -104,9 +104,9 @@ public sealed class NamedItem : IEquatable<NamedItem>, INamedValue
 	/// <returns>String representation of this instance.</returns>
 	public override string ToString()
 	{
-		// The text shows the name and the agt() value of the orientation, the same two values
+		// The text shows the name and the value of the orientation, the same two values
 		// Equals compares.
-		return String.Format(StringTable.GetString(-797807481), m_Name, m_Reference.agt());
+		return String.Format(StringTable.GetString(-797807481), m_Name, m_Reference.GetValue());
     }
 
     #endregion

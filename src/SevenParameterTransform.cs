@@ -29,9 +29,9 @@ public sealed class SevenParameterTransform : Projection {
         _parameters[1] = datum.brg();                 // ex
         _parameters[2] = datum.brm();                 // ey
         _parameters[3] = datum.bro();                 // ez
-        _parameters[4] = datum.ayu() * MathConstants.th().rn();  // gx
-        _parameters[5] = datum.ayv() * MathConstants.th().rn();  // gy
-        _parameters[6] = datum.ayw() * MathConstants.th().rn();  // gz
+        _parameters[4] = datum.ayu() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gx
+        _parameters[5] = datum.ayv() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gy
+        _parameters[6] = datum.ayw() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gz
     }
 
     public static SevenParameterTransform GetIdentity() {

@@ -54,7 +54,7 @@ public class ReferenceSystemTests
             string text = system.ToWellKnownText();
             Assert.Equal("-797816841" + AuthorityClauseId, text);
         }
-        var unnamed = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.axl());
+        var unnamed = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.GetLongitudeFirstInstance());
         Assert.Equal("-797816841", unnamed.ToWellKnownText());
     }
 
@@ -69,7 +69,7 @@ public class ReferenceSystemTests
         Assert.False(item.Equals(new NamedItem("Northing", new AxisOrientation("EAST"))));
         Assert.False(item.Equals(null));
         Assert.False(item.Equals("Easting"));
-        Assert.Equal("Easting", ((INamedValue)item).ahc());
+        Assert.Equal("Easting", ((INamedValue)item).GetName());
     }
 
     [Fact]
