@@ -33,7 +33,7 @@ public sealed class DatumFactory : DatumBase
     private static readonly DatumFactory osgb1936 = new DatumFactory("OSGB_1936");
     private static readonly DatumFactory ed1950 = new DatumFactory("European_Datum_1950");
 
-    private gt[] parameterSets = new gt[0];
+    private DatumShift[] parameterSets = new DatumShift[0];
 
     static DatumFactory()
     {
@@ -42,10 +42,10 @@ public sealed class DatumFactory : DatumBase
         // for the position-vector convention. The formula of SevenParameterTransform.ToGlobal rotates
         // by the coordinate-frame convention, so the rotations stand here with the opposite sign.
         // [1] is the same set negated, [2] the identity.
-        osgb1936.parameterSets = new gt[] {
-            new gt(446.448, -125.157, 542.060, -0.1502, -0.2470, -0.8421, -20.4894, primary),
-            new gt(-446.448, 125.157, -542.060, 0.1502, 0.2470, 0.8421, 20.4894, osgb1936),
-            new gt(0, 0, 0, 0, 0, 0, 0, osgb1936)
+        osgb1936.parameterSets = new DatumShift[] {
+            new DatumShift(446.448, -125.157, 542.060, -0.1502, -0.2470, -0.8421, -20.4894, primary),
+            new DatumShift(-446.448, 125.157, -542.060, 0.1502, 0.2470, 0.8421, 20.4894, osgb1936),
+            new DatumShift(0, 0, 0, 0, 0, 0, 0, osgb1936)
         };
     }
 
@@ -69,7 +69,7 @@ public sealed class DatumFactory : DatumBase
     /// <summary>
     /// Returns the OSGB 1936 datum, the one with seven-parameter sets.
     /// </summary>
-    public static DatumFactory ajw()
+    public static DatumFactory GetOsgb1936Datum()
     {
         return osgb1936;
     }
@@ -77,7 +77,7 @@ public sealed class DatumFactory : DatumBase
     /// <summary>
     /// Returns the European Datum 1950.
     /// </summary>
-    public static DatumFactory ajz()
+    public static DatumFactory GetEd1950Datum()
     {
         return ed1950;
     }
@@ -90,7 +90,7 @@ public sealed class DatumFactory : DatumBase
     /// <summary>
     /// Returns the seven-parameter sets of this datum: forward, inverse and identity, or none.
     /// </summary>
-    public gt[] bqj()
+    public DatumShift[] GetParameterSets()
     {
         return parameterSets;
     }
@@ -122,12 +122,12 @@ public sealed class PrimeMeridian
 /// <summary>
 /// One set of seven datum-shift parameters and the datum it shifts into.
 /// </summary>
-public sealed class gt
+public sealed class DatumShift
 {
     private readonly double dx, dy, dz, ex, ey, ez, ppm;
     private readonly DatumBase targetDatum;
 
-    public gt(double dx, double dy, double dz, double ex, double ey, double ez, double ppm, DatumBase targetDatum)
+    public DatumShift(double dx, double dy, double dz, double ex, double ey, double ez, double ppm, DatumBase targetDatum)
     {
         this.dx = dx;
         this.dy = dy;
@@ -140,26 +140,26 @@ public sealed class gt
     }
 
     /// <summary>Scale difference in parts per million.</summary>
-    public double ayx() { return ppm; }
+    public double GetScalePpm() { return ppm; }
 
     /// <summary>Shift along X in metres.</summary>
-    public double brg() { return dx; }
+    public double GetShiftX() { return dx; }
 
     /// <summary>Shift along Y in metres.</summary>
-    public double brm() { return dy; }
+    public double GetShiftY() { return dy; }
 
     /// <summary>Shift along Z in metres.</summary>
-    public double bro() { return dz; }
+    public double GetShiftZ() { return dz; }
 
     /// <summary>Rotation about X in arc-seconds.</summary>
-    public double ayu() { return ex; }
+    public double GetRotationX() { return ex; }
 
     /// <summary>Rotation about Y in arc-seconds.</summary>
-    public double ayv() { return ey; }
+    public double GetRotationY() { return ey; }
 
     /// <summary>Rotation about Z in arc-seconds.</summary>
-    public double ayw() { return ez; }
+    public double GetRotationZ() { return ez; }
 
     /// <summary>The datum this set shifts into.</summary>
-    public DatumBase brl() { return targetDatum; }
+    public DatumBase GetTargetDatum() { return targetDatum; }
 }

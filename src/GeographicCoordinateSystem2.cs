@@ -47,7 +47,7 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
 
         // Only this instance uses GetLongitudeFirstInstance() for its coordinate system; the other
         // three use GetInstance().
-        s_default = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.GetLongitudeFirstInstance(),
+        s_default = new GeographicCoordinateSystem2(DatumFactory.GetOsgb1936Datum(), AngularUnitSystem.GetLongitudeFirstInstance(),
                                                     new ItemList(ResourceStrings.GetLocalizedText06()), ResourceStrings.GetLocalizedText77(),
                                                     defaultAxes[0], new List<string>(), defaultAxes, null);
 
@@ -64,7 +64,7 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
                                                       },
                                                       alternateAxes, ResourceStrings.GetLocalizedText08());
 
-        s_secondary = new GeographicCoordinateSystem2(DatumFactory.ajz(), AngularUnitSystem.GetInstance(),
+        s_secondary = new GeographicCoordinateSystem2(DatumFactory.GetEd1950Datum(), AngularUnitSystem.GetInstance(),
                                                       new ItemList(StringTable.GetString(-797817802)), StringTable.GetString(-797817854),
                                                       secondaryAxes[0], new List<string>(), secondaryAxes, null);
 

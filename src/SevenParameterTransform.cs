@@ -2,15 +2,15 @@ public sealed class SevenParameterTransform : Projection {
     // --- Static helpers ---
 
     private static readonly SevenParameterTransform _forward = new SevenParameterTransform(
-        DatumFactory.ajw().bqj()[0], be.wg(), new ib(be.wg(), DatumFactory.ajw().bqj()[0].brl()));
+        DatumFactory.GetOsgb1936Datum().GetParameterSets()[0], be.wg(), new ib(be.wg(), DatumFactory.GetOsgb1936Datum().GetParameterSets()[0].GetTargetDatum()));
 
     private static readonly SevenParameterTransform _inverseInstance = new SevenParameterTransform(
-        DatumFactory.ajw().bqj()[1], be.wg(), new ib(be.wg(), DatumFactory.ajw().bqj()[1].brl()));
+        DatumFactory.GetOsgb1936Datum().GetParameterSets()[1], be.wg(), new ib(be.wg(), DatumFactory.GetOsgb1936Datum().GetParameterSets()[1].GetTargetDatum()));
 
     /// <summary>
     /// Built with no source or target system, from the third datum entry.
     /// </summary>
-    private static readonly SevenParameterTransform _identity = new SevenParameterTransform(DatumFactory.ajw().bqj()[2]);
+    private static readonly SevenParameterTransform _identity = new SevenParameterTransform(DatumFactory.GetOsgb1936Datum().GetParameterSets()[2]);
 
     // --- Fields ---
 
@@ -18,20 +18,20 @@ public sealed class SevenParameterTransform : Projection {
 
     private Projection _inverse;
 
-    public SevenParameterTransform(gt datum) : this(datum, null, null) {
+    public SevenParameterTransform(DatumShift datum) : this(datum, null, null) {
     }
 
-    public SevenParameterTransform(gt datum, jb source, hz target) : base(source, target) {
+    public SevenParameterTransform(DatumShift datum, jb source, hz target) : base(source, target) {
         _parameters = new double[7];
         // Scale arrives in parts per million, so 2.5 ppm becomes 2.5e-6 and later gives a factor
         // of 1.0000025.
-        _parameters[0] = datum.ayx() * 1e-06;        // s  -> scale (ppm to ratio)
-        _parameters[1] = datum.brg();                 // ex
-        _parameters[2] = datum.brm();                 // ey
-        _parameters[3] = datum.bro();                 // ez
-        _parameters[4] = datum.ayu() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gx
-        _parameters[5] = datum.ayv() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gy
-        _parameters[6] = datum.ayw() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gz
+        _parameters[0] = datum.GetScalePpm() * 1e-06;        // s  -> scale (ppm to ratio)
+        _parameters[1] = datum.GetShiftX();                  // ex
+        _parameters[2] = datum.GetShiftY();                  // ey
+        _parameters[3] = datum.GetShiftZ();                  // ez
+        _parameters[4] = datum.GetRotationX() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gx
+        _parameters[5] = datum.GetRotationY() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gy
+        _parameters[6] = datum.GetRotationZ() * MathConstants.GetArcSecond().GetRadiansPerUnit();  // gz
     }
 
     public static SevenParameterTransform GetIdentity() {

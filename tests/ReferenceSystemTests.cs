@@ -54,7 +54,7 @@ public class ReferenceSystemTests
             string text = system.ToWellKnownText();
             Assert.Equal("-797816841" + AuthorityClauseId, text);
         }
-        var unnamed = new GeographicCoordinateSystem2(DatumFactory.ajw(), AngularUnitSystem.GetLongitudeFirstInstance());
+        var unnamed = new GeographicCoordinateSystem2(DatumFactory.GetOsgb1936Datum(), AngularUnitSystem.GetLongitudeFirstInstance());
         Assert.Equal("-797816841", unnamed.ToWellKnownText());
     }
 
