@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-public abstract class Cardinality : h, IHasName, IEquatable<Cardinality>, fm {
+public abstract class Cardinality : ElementDefinition, IHasName, IEquatable<Cardinality>, fm {
     private int _minOccurs;
 
     public Cardinality(int minOccurs, AxisInfo type, IList<AxisInfo> children, string id)

@@ -11,7 +11,7 @@ public interface IDerivative
 /// </summary>
 public abstract class Projection : IDerivative
 {
-    protected Projection(jb source, hz target) {}
+    protected Projection(GeocentricSystem source, TargetSystem target) {}
 
     public abstract int InputDimension();
 
@@ -56,32 +56,32 @@ public abstract class Projection : IDerivative
 /// <summary>
 /// A geocentric source system of a projection.
 /// </summary>
-public sealed class jb {}
+public sealed class GeocentricSystem {}
 
 /// <summary>
 /// A target system of a projection.
 /// </summary>
-public abstract class hz {}
+public abstract class TargetSystem {}
 
 /// <summary>
 /// A target system made from a base system and the datum it is moved onto.
 /// </summary>
-public sealed class ib : hz
+public sealed class DatumShiftedSystem : TargetSystem
 {
-    public ib(jb baseSystem, DatumBase datum) {}
+    public DatumShiftedSystem(GeocentricSystem baseSystem, DatumBase datum) {}
 }
 
 /// <summary>
 /// The shared systems.
 /// </summary>
-public static class be
+public static class ReferenceSystems
 {
-    private static readonly jb geocentric = new jb();
+    private static readonly GeocentricSystem geocentric = new GeocentricSystem();
 
     /// <summary>
     /// Returns the shared geocentric system.
     /// </summary>
-    public static jb wg()
+    public static GeocentricSystem GetGeocentric()
     {
         return geocentric;
     }

@@ -17,9 +17,9 @@ public sealed class TrackRecord {}
 /// <summary>
 /// Base of a child element's description: its type, names, children and id. Nothing reads them back.
 /// </summary>
-public abstract class h
+public abstract class ElementDefinition
 {
-    protected h(AxisInfo type, IList<string> names, IList<AxisInfo> children, string id)
+    protected ElementDefinition(AxisInfo type, IList<string> names, IList<AxisInfo> children, string id)
     {
     }
 }

@@ -2,10 +2,10 @@ public sealed class SevenParameterTransform : Projection {
     // --- Static helpers ---
 
     private static readonly SevenParameterTransform _forward = new SevenParameterTransform(
-        DatumFactory.GetOsgb1936Datum().GetParameterSets()[0], be.wg(), new ib(be.wg(), DatumFactory.GetOsgb1936Datum().GetParameterSets()[0].GetTargetDatum()));
+        DatumFactory.GetOsgb1936Datum().GetParameterSets()[0], ReferenceSystems.GetGeocentric(), new DatumShiftedSystem(ReferenceSystems.GetGeocentric(), DatumFactory.GetOsgb1936Datum().GetParameterSets()[0].GetTargetDatum()));
 
     private static readonly SevenParameterTransform _inverseInstance = new SevenParameterTransform(
-        DatumFactory.GetOsgb1936Datum().GetParameterSets()[1], be.wg(), new ib(be.wg(), DatumFactory.GetOsgb1936Datum().GetParameterSets()[1].GetTargetDatum()));
+        DatumFactory.GetOsgb1936Datum().GetParameterSets()[1], ReferenceSystems.GetGeocentric(), new DatumShiftedSystem(ReferenceSystems.GetGeocentric(), DatumFactory.GetOsgb1936Datum().GetParameterSets()[1].GetTargetDatum()));
 
     /// <summary>
     /// Built with no source or target system, from the third datum entry.
@@ -21,7 +21,7 @@ public sealed class SevenParameterTransform : Projection {
     public SevenParameterTransform(DatumShift datum) : this(datum, null, null) {
     }
 
-    public SevenParameterTransform(DatumShift datum, jb source, hz target) : base(source, target) {
+    public SevenParameterTransform(DatumShift datum, GeocentricSystem source, TargetSystem target) : base(source, target) {
         _parameters = new double[7];
         // Scale arrives in parts per million, so 2.5 ppm becomes 2.5e-6 and later gives a factor
         // of 1.0000025.
