@@ -270,8 +270,7 @@ public struct Angle : IEquatable<Angle>
 		if (obj.GetType() != this.GetType())
 			return false;
 
-		var angle = (Angle)obj;
-		return Equals(angle);
+		return Equals((Angle)obj);
 	}
 
 	/// <summary>

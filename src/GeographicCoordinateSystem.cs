@@ -4,22 +4,18 @@ public sealed class GeographicCoordinateSystem : InfoBase, IHasName, IHasAuthori
   /// This runs once, before any instance is first read, so all callers share these three objects.
   /// </summary>
   static GeographicCoordinateSystem() {
-    System.Collections.Generic.IList<AxisInfo> primaryAxes, secondaryAxes, tertiaryAxes;
     System.Collections.Generic.List<AxisInfo> primaryList = new System.Collections.Generic.List<AxisInfo>();
     primaryList.Add(new Axis(StringTable.GetString(-797817707), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797803706)));
     primaryList.Add(new Axis(StringTable.GetString(-797817747), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797803706)));
     // This axis is vertical and has no unit, unlike the angular axes around it.
     primaryList.Add(new Axis(StringTable.GetString(-797803693), AxisFactory.GetVerticalOrientation(), null));
     primaryList.Add(new Axis(StringTable.GetString(-797817736), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797803706)));
-    primaryAxes = primaryList;
     System.Collections.Generic.List<AxisInfo> secondaryList = new System.Collections.Generic.List<AxisInfo>();
     secondaryList.Add(new Axis(StringTable.GetString(-797817813), AxisFactory.GetLinearOrientation(), StringTable.GetString(-797803736)));
     secondaryList.Add(new Axis(StringTable.GetString(-797803576), AxisFactory.GetUnitlessOrientation(), null));
-    secondaryAxes = secondaryList;
     System.Collections.Generic.List<AxisInfo> tertiaryList = new System.Collections.Generic.List<AxisInfo>();
     tertiaryList.Add(new Axis(StringTable.GetString(-797817920), AxisFactory.GetAngularOrientation(), StringTable.GetString(-797803723)));
     tertiaryList.Add(new Axis(StringTable.GetString(-797817920), AxisFactory.GetUnitlessOrientation(), null));
-    tertiaryAxes = tertiaryList;
     System.Collections.Generic.List<string> primaryAliases = new System.Collections.Generic.List<string>();
     // The aliases reuse the string keys of the primary axis names, but in a different order.
     primaryAliases.Add(StringTable.GetString(-797817747));
@@ -27,10 +23,10 @@ public sealed class GeographicCoordinateSystem : InfoBase, IHasName, IHasAuthori
     primaryAliases.Add(StringTable.GetString(-797817736));
     // Each instance takes the first entry of its own axis list as its primary axis, so the order
     // of the Add calls above decides which axis that is.
-    primaryInstance = new GeographicCoordinateSystem((DatumBase)(DatumFactory.GetPrimaryDatum()), (CoordinateSystemBase)AngularUnitSystem.GetInstance(), (AuthorityBase)(new ItemList(ResourceStrings.GetLocalizedText05())), ResourceStrings.GetLocalizedText77(), primaryAxes[0], primaryAliases, primaryAxes, ResourceStrings.GetLocalizedText08());
+    primaryInstance = new GeographicCoordinateSystem(DatumFactory.GetPrimaryDatum(), AngularUnitSystem.GetInstance(), new ItemList(ResourceStrings.GetLocalizedText05()), ResourceStrings.GetLocalizedText77(), primaryList[0], primaryAliases, primaryList, ResourceStrings.GetLocalizedText08());
     // The secondary and tertiary systems get empty alias lists and no abbreviation.
-    secondaryInstance = new GeographicCoordinateSystem((DatumBase)(DatumFactory.GetSecondaryDatum()), (CoordinateSystemBase)AngularUnitSystem.GetInstance(), (AuthorityBase)(new ItemList(ResourceStrings.GetLocalizedText07())), ResourceStrings.GetLocalizedText77(), secondaryAxes[0], (System.Collections.Generic.IList<string>)(new System.Collections.Generic.List<string>()), secondaryAxes, null);
-    tertiaryInstance = new GeographicCoordinateSystem((DatumBase)(DatumFactory.GetTertiaryDatum()), (CoordinateSystemBase)AngularUnitSystem.GetInstance(), (AuthorityBase)(new ItemList(ResourceStrings.GetLocalizedText09())), ResourceStrings.GetLocalizedText10(), tertiaryAxes[0], (System.Collections.Generic.IList<string>)(new System.Collections.Generic.List<string>()), tertiaryAxes, null);
+    secondaryInstance = new GeographicCoordinateSystem(DatumFactory.GetSecondaryDatum(), AngularUnitSystem.GetInstance(), new ItemList(ResourceStrings.GetLocalizedText07()), ResourceStrings.GetLocalizedText77(), secondaryList[0], new System.Collections.Generic.List<string>(), secondaryList, null);
+    tertiaryInstance = new GeographicCoordinateSystem(DatumFactory.GetTertiaryDatum(), AngularUnitSystem.GetInstance(), new ItemList(ResourceStrings.GetLocalizedText09()), ResourceStrings.GetLocalizedText10(), tertiaryList[0], new System.Collections.Generic.List<string>(), tertiaryList, null);
   }
 
   public GeographicCoordinateSystem(DatumBase datum, CoordinateSystemBase coordinateSystem) : base(datum, coordinateSystem) {}
@@ -55,9 +51,9 @@ public sealed class GeographicCoordinateSystem : InfoBase, IHasName, IHasAuthori
     }
     // The authority clause is written only when the name carries a non-empty code. Without one,
     // the text goes straight from the axes to the closing.
-    if (((GeographicName)Name).GetCode() != null && !string.IsNullOrEmpty(((GeographicName)Name).GetCode())) {
-      text.AppendFormat(StringTable.GetString(-797817979), ((GeographicName)Name).GetCode().ToAuthorityName(),
-        ((GeographicName)Name).GetCode());
+    if (Name.GetCode() != null && !string.IsNullOrEmpty(Name.GetCode())) {
+      text.AppendFormat(StringTable.GetString(-797817979), Name.GetCode().ToAuthorityName(),
+        Name.GetCode());
     }
     text.Append(ResourceStrings.GetLocalizedText80());
     return text.ToString();

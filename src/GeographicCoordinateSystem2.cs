@@ -143,10 +143,9 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
         // since the 'as' casts give null otherwise and the calls throw. The unit of axis 0 stands
         // for the whole system.
         sb.AppendFormat(StringTable.GetString(-797816841), Name.GetValue(), DefiningDatum.ToWellKnownText(), hd.GetPrimeMeridian().ToWellKnownText(), hcs.GetAxis(0).Unit.ToWellKnownText());
-        // Name must be a GeographicName or the cast throws; the authority clause is written only
-        // when GetCode() returns a value.
-        if (((GeographicName)Name).GetCode() != null && ((GeographicName)Name).GetCode() != null)
-            sb.AppendFormat(StringTable.GetString(-797817979), ((GeographicName)Name).GetCode().ToAuthorityName(), ((GeographicName)Name).GetCode());
+        // The authority clause is written only when GetCode() returns a value.
+        if (Name.GetCode() != null)
+            sb.AppendFormat(StringTable.GetString(-797817979), Name.GetCode().ToAuthorityName(), Name.GetCode());
         // The closing text always comes last, after the optional authority clause.
         sb.Append(ResourceStrings.GetLocalizedText80());
         return sb.ToString();
