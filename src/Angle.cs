@@ -27,7 +27,7 @@ public struct Angle : IEquatable<Angle>
 	/// </summary>
 	private static readonly Angle c_notANumberAngle;
 	#endregion
-	#region Artivars
+	#region Fields
 	/// <summary>
 	/// Represents the internal value of the angle.
 	/// </summary>

@@ -137,12 +137,12 @@ public sealed class GeographicCoordinateSystem2 : InfoBase, IHasName, IHasAuthor
     {
         // 80 is only a starting capacity; the builder grows if the text is longer.
         StringBuilder sb=new StringBuilder(80);
-        var hd = DefiningDatum as DatumFactory;
-        var hcs = CoordinateSystem as AngularUnitSystem;
+        var datum = DefiningDatum as DatumFactory;
+        var coordinateSystem = CoordinateSystem as AngularUnitSystem;
         // DefiningDatum must be a DatumFactory and CoordinateSystem an AngularUnitSystem,
         // since the 'as' casts give null otherwise and the calls throw. The unit of axis 0 stands
         // for the whole system.
-        sb.AppendFormat(StringTable.GetString(-797816841), Name.GetValue(), DefiningDatum.ToWellKnownText(), hd.GetPrimeMeridian().ToWellKnownText(), hcs.GetAxis(0).Unit.ToWellKnownText());
+        sb.AppendFormat(StringTable.GetString(-797816841), Name.GetValue(), DefiningDatum.ToWellKnownText(), datum.GetPrimeMeridian().ToWellKnownText(), coordinateSystem.GetAxis(0).Unit.ToWellKnownText());
         // The authority clause is written only when GetCode() returns a value.
         if (Name.GetCode() != null)
             sb.AppendFormat(StringTable.GetString(-797817979), Name.GetCode().ToAuthorityName(), Name.GetCode());

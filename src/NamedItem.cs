@@ -34,7 +34,7 @@ public sealed class NamedItem : IEquatable<NamedItem>, INamedValue
     }
 
 
-	#region Overides
+	#region Overrides
 
 	/// <summary>
 	/// Determines whether the specified Object is equal to the current Object.

@@ -15,8 +15,8 @@ public sealed class PromptDialog : System.Windows.Forms.Form
 	private Panel panel1;
 	private Label labelContent;
 	private Label labelListHeading;
-	private DialogResult dr;
-	private bool showAgain;
+	private DialogResult result;
+	private bool dontShowAgain;
 
 
 	public PromptDialog()
@@ -192,36 +192,36 @@ public sealed class PromptDialog : System.Windows.Forms.Form
 	public string GetCaption() {
 		return labelHeading.Text ;
 	}
-	public void SetMessage(string caption) {
-		labelContent.Text = caption;
+	public void SetMessage(string message) {
+		labelContent.Text = message;
 	}
 	public bool GetDontShowAgain()
 	{
-		return showAgain;
+		return dontShowAgain;
 	}
 	public void SetDontShowAgain(bool value)
 	{
-		showAgain = value;
+		dontShowAgain = value;
 	}
 	/// <summary>
 	/// Stays None unless Yes or No was clicked. Cancel has no click handler.
 	/// </summary>
 	public DialogResult GetResult()
 	{
-		return dr;
+		return result;
 	}
 	void Button1Click(object sender, EventArgs e)
 	{
-		dr = DialogResult.No;
+		result = DialogResult.No;
 	}
 	
 	void Button2Click(object sender, EventArgs e)
 	{
-		dr = DialogResult.Yes;
+		result = DialogResult.Yes;
 	}
 	
 	void CheckBoxRevertCheckedChanged(object sender, EventArgs e)
 	{
-		showAgain = checkBoxRevert.Checked;
+		dontShowAgain = checkBoxRevert.Checked;
 	}
 }

@@ -83,12 +83,12 @@ public static class Angles2
 	/// <summary>
 	/// Converts angle in radians to decimal degrees
 	/// </summary>
-	/// <param name="degrees">angle in radians</param>
+	/// <param name="radians">angle in radians</param>
 	/// <returns>angle in degrees</returns>
-	public static double ToDegrees(double degrees)
+	public static double ToDegrees(double radians)
 	{
 		// Example: Math.PI gives 180.
-		return degrees * (180.0 / Math.PI);
+		return radians * (180.0 / Math.PI);
 	}
 	
 	/// <summary>
