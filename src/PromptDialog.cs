@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using System.Resources;
 
 public sealed class PromptDialog : System.Windows.Forms.Form
 {

@@ -48,12 +48,10 @@ public sealed class SevenParameterTransform : Projection {
 
     // --- Properties ---
 
-    [System.Runtime.CompilerServices.SpecialName]
     public override int InputDimension() {
         return 3;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public override int OutputDimension() {
         return 3;
     }

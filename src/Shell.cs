@@ -1,11 +1,5 @@
 using System;
-using System.IO;
 using System.Runtime.InteropServices;
-using System.CodeDom;
-using System.Diagnostics;
-using System.Windows.Forms;
-using Microsoft.CSharp;
-using System.Resources;
 
 /// <summary>
 /// Shell class to store common file handling routines. 
